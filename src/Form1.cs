@@ -227,7 +227,7 @@ public partial class Form1 : Form
 			str = "Any Establishment\r\nAddress: Street 100\r\nTelephone: 123456789\r\n\r\n";
 			Form1 form = this;
 			// Pads each field to fixed widths of 50 and 20 characters, so "Item" gets 46 spaces. A
-			// value of 50 or more characters makes Space throw, and the whole print is cancelled
+			// value longer than its field makes Space throw, and the whole print is cancelled
 			// by the catch.
 			form.str = str + "Item" + Strings.Space(checked(50 - Strings.Len("Item"))) + "Qty" + Strings.Space(checked(20 - Strings.Len("Qty"))) + "Price\r\n";
 			str += "=======================================================\r\n";
