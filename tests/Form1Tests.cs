@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Print_TextBox;
 using Xunit;
 
 namespace Print_TextBox.Tests;
