@@ -291,7 +291,7 @@ public partial class Form1 : Form
 
 	private void pdoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 	{
-		Font font = new Font("Times New Roman", 12f);
+		using Font font = new Font("Times New Roman", 12f);
 		// The whole receipt is drawn as one page. HasMorePages is never set, so text past the page
 		// bottom is cut off.
 		e.Graphics.DrawString(str, font, Brushes.Black, 10f, 10f);
