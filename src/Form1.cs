@@ -191,7 +191,6 @@ public partial class Form1 : Form
 	/// </summary>
 	public object total1()
 	{
-		object result = default(object);
 		try
 		{
 			decimal num = decimal.Zero;
@@ -213,11 +212,10 @@ public partial class Form1 : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			Interaction.MsgBox(ex2.Message, MsgBoxStyle.Information, "Warning");
+			Interaction.MsgBox(ex.Message, MsgBoxStyle.Information, "Warning");
 			ProjectData.ClearProjectError();
 		}
-		return result;
+		return null;
 	}
 
 	private void Button1_Click(object sender, EventArgs e)
@@ -225,11 +223,10 @@ public partial class Form1 : Form
 		try
 		{
 			str = "Any Establishment\r\nAddress: Street 100\r\nTelephone: 123456789\r\n\r\n";
-			Form1 form = this;
 			// Pads each field to fixed widths of 50 and 20 characters, so "Item" gets 46 spaces. A
 			// value longer than its field makes Space throw, and the whole print is cancelled
 			// by the catch.
-			form.str = str + "Item" + Strings.Space(checked(50 - Strings.Len("Item"))) + "Qty" + Strings.Space(checked(20 - Strings.Len("Qty"))) + "Price\r\n";
+			str = str + "Item" + Strings.Space(checked(50 - Strings.Len("Item"))) + "Qty" + Strings.Space(checked(20 - Strings.Len("Qty"))) + "Price\r\n";
 			str += "=======================================================\r\n";
 			foreach (DataRow row in t.Rows)
 			{
@@ -247,8 +244,7 @@ public partial class Form1 : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			Interaction.MsgBox(ex2.Message, MsgBoxStyle.Information, "Warning");
+			Interaction.MsgBox(ex.Message, MsgBoxStyle.Information, "Warning");
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -283,8 +279,7 @@ public partial class Form1 : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			Interaction.MsgBox(ex2.Message, MsgBoxStyle.Information, "Warning");
+			Interaction.MsgBox(ex.Message, MsgBoxStyle.Information, "Warning");
 			ProjectData.ClearProjectError();
 		}
 	}
