@@ -193,21 +193,20 @@ public partial class Form1 : Form
 	{
 		try
 		{
-			decimal num = decimal.Zero;
-			int num2 = 0;
+			decimal total = decimal.Zero;
 			// With an empty table this is -1, so the loop is skipped and the total is just 0 plus
 			// VAT.
-			int num3 = checked(t.Rows.Count - 1);
-			for (int i = num2; i <= num3; i = checked(i + 1))
+			int lastRow = t.Rows.Count - 1;
+			for (int i = 0; i <= lastRow; i++)
 			{
 				// Column 2 of the grid is Price. A non-numeric price or VAT text throws here, and
 				// the catch below shows the message instead.
-				num = decimal.Add(num, Convert.ToDecimal(RuntimeHelpers.GetObjectValue(DataGrid1[i, 2])));
+				total = decimal.Add(total, Convert.ToDecimal(DataGrid1[i, 2]));
 			}
 			// Total is the price sum plus VAT percent of that sum, computed in double. For
 			// example, 500 + 7500 + 20000 = 28000, and 10% VAT gives 30800.
-			num = new decimal(Convert.ToDouble(num) + DoubleType.FromString(TextBox2.Text) / 100.0 * Convert.ToDouble(num));
-			TextBox3.Text = StringType.FromDecimal(num);
+			total = new decimal(Convert.ToDouble(total) + DoubleType.FromString(TextBox2.Text) / 100.0 * Convert.ToDouble(total));
+			TextBox3.Text = StringType.FromDecimal(total);
 		}
 		catch (Exception ex)
 		{
