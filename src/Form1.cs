@@ -225,16 +225,16 @@ public partial class Form1 : Form
 			// Pads each field to fixed widths of 50 and 20 characters, so "Item" gets 46 spaces. A
 			// value longer than its field makes Space throw, and the whole print is cancelled
 			// by the catch.
-			str = str + "Item" + Strings.Space(checked(50 - Strings.Len("Item"))) + "Qty" + Strings.Space(checked(20 - Strings.Len("Qty"))) + "Price\r\n";
+			str = str + "Item" + Strings.Space(50 - Strings.Len("Item")) + "Qty" + Strings.Space(20 - Strings.Len("Qty")) + "Price\r\n";
 			str += "=======================================================\r\n";
 			foreach (DataRow row in t.Rows)
 			{
 				dr = row;
-				str = StringType.FromObject(ObjectType.StrCatObj(ObjectType.StrCatObj(ObjectType.StrCatObj(ObjectType.StrCatObj(ObjectType.StrCatObj(ObjectType.StrCatObj(str, dr[0]), Strings.Space(checked(50 - Strings.Len(RuntimeHelpers.GetObjectValue(dr[0]))))), dr[1]), Strings.Space(checked(20 - Strings.Len(RuntimeHelpers.GetObjectValue(dr[1]))))), dr[2]), "\r\n"));
+				str = StringType.FromObject(ObjectType.StrCatObj(ObjectType.StrCatObj(ObjectType.StrCatObj(ObjectType.StrCatObj(ObjectType.StrCatObj(ObjectType.StrCatObj(str, dr[0]), Strings.Space(50 - Strings.Len(dr[0]))), dr[1]), Strings.Space(20 - Strings.Len(dr[1]))), dr[2]), "\r\n"));
 			}
 			str += "=======================================================\r\n";
 			// Padding to 70 = 50 + 20 places the total under the Price column.
-			str = str + "TOTAL:" + Strings.Space(checked(70 - Strings.Len("TOTAL:"))) + TextBox3.Text;
+			str = str + "TOTAL:" + Strings.Space(70 - Strings.Len("TOTAL:")) + TextBox3.Text;
 			TextBox1.Text = str;
 			// The text box and the print both use str, so str must be complete before Print is
 			// called.
