@@ -37,7 +37,7 @@ partial class Form1
 		TextBox3 = new System.Windows.Forms.TextBox();
 		Label2 = new System.Windows.Forms.Label();
 		((System.ComponentModel.ISupportInitialize)DataGrid1).BeginInit();
-		((System.Windows.Forms.Control)this).SuspendLayout();
+		SuspendLayout();
 		System.Windows.Forms.Button button = Button1;
 		System.Drawing.Size size;
 		System.Drawing.Point point = new System.Drawing.Point(16, 16);
@@ -103,20 +103,20 @@ partial class Form1
 		System.Windows.Forms.Form form2 = this;
 		size = new System.Drawing.Size(734, 468);
 		form2.ClientSize = size;
-		((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)TextBox3);
-		((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)Label2);
-		((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)TextBox1);
-		((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)TextBox2);
-		((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)Label1);
-		((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)DataGrid1);
-		((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)Button1);
+		Controls.Add(TextBox3);
+		Controls.Add(Label2);
+		Controls.Add(TextBox1);
+		Controls.Add(TextBox2);
+		Controls.Add(Label1);
+		Controls.Add(DataGrid1);
+		Controls.Add(Button1);
 		base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
 		base.MaximizeBox = false;
-		((System.Windows.Forms.Control)this).Name = "Form1";
+		Name = "Form1";
 		base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-		((System.Windows.Forms.Control)this).Text = "Print TextBox";
+		Text = "Print TextBox";
 		((System.ComponentModel.ISupportInitialize)DataGrid1).EndInit();
-		((System.Windows.Forms.Control)this).ResumeLayout(false);
+		ResumeLayout(false);
 	}
 
 	#endregion
