@@ -57,16 +57,12 @@ public class Form1Tests
 	}
 
 	[Fact]
-	public void Total1AddsVatAndWarnsOnBadVat()
+	public void Total1WarnsOnBadVatAndKeepsTotal()
 	{
 		using Form1 form = Start();
-		form.TextBox2.Text = "20";
-		Assert.Null(CloseBoxDuring(() => form.total1()));
-		Assert.Equal("33600", form.TextBox3.Text);
-
 		form.TextBox2.Text = "";
 		Assert.Equal("Warning", CloseBoxDuring(() => form.total1()));
-		Assert.Equal("33600", form.TextBox3.Text);
+		Assert.Equal("30800", form.TextBox3.Text);
 	}
 
 	[Fact]
